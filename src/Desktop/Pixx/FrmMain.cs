@@ -192,7 +192,7 @@ namespace Pixx
             }
             else
             {
-                dirName = fileName.Substring(0, fileName.LastIndexOf('\\'));
+                dirName = fileName.Substring(0, fileName.LastIndexOf(Path.DirectorySeparatorChar));
 
                 if (dirName.EndsWith(":"))
                 {
@@ -200,7 +200,7 @@ namespace Pixx
                 }
             }
 
-            string[] sr = Directory.GetFiles(dirName);
+            string[] sr = Directory.GetFiles(dirName).OrderBy(f => f).ToArray();
 
             if (sr.Length > 0)
             {
@@ -309,7 +309,7 @@ namespace Pixx
             {
                 PlaylistEntry p = playlist[i];
 
-                int splitPos = p.fileName.LastIndexOf("\\");
+                int splitPos = p.fileName.LastIndexOf(Path.DirectorySeparatorChar);
                 string fileName      = p.fileName.Substring(splitPos + 1);
                 string directoryName = (splitPos > 0) ? p.fileName.Substring(0, splitPos) : "";
 
@@ -333,9 +333,9 @@ namespace Pixx
 
         protected TreeNode makeTree(TreeNode parent, string path)
         {
-            int side = path.IndexOf("\\");
+            int side = path.IndexOf(Path.DirectorySeparatorChar);
             string item    = (side > 0) ? path.Substring(0, side) : path;
-            string subpath = (side > 0) ? path.Substring(path.IndexOf("\\") + 1) : "";
+            string subpath = (side > 0) ? path.Substring(path.IndexOf(Path.DirectorySeparatorChar) + 1) : "";
 
             if (!parent.Nodes.ContainsKey(item))
             {
@@ -367,9 +367,9 @@ namespace Pixx
 
         protected TreeNode findLeaf(TreeNode parent, string path)
         {
-            int side = path.IndexOf("\\");
+            int side = path.IndexOf(Path.DirectorySeparatorChar);
             string item = (side > 0) ? path.Substring(0, side) : path;
-            string subpath = (side > 0) ? path.Substring(path.IndexOf("\\") + 1) : "";
+            string subpath = (side > 0) ? path.Substring(path.IndexOf(Path.DirectorySeparatorChar) + 1) : "";
 
             if (parent.Nodes.ContainsKey(item))
             {
@@ -1190,7 +1190,7 @@ namespace Pixx
 
         private void tvFiles_AfterSelect(object sender, TreeViewEventArgs e)
         {
-            if (e.Node.Tag != null)
+            if (e.Node.Tag != null && (int)e.Node.Tag != playlistIndex)
             {
                 playlistIndex = (int)e.Node.Tag;
                 LoadCurrentImage();
