@@ -211,7 +211,7 @@ namespace Pixx.Tests
 
             Assert.Null(pixx.Picture);
             Assert.Equal(0, pixx.Count);
-            Assert.Equal(0, pixx.Find<TreeView>("tvFiles").Nodes.Count);
+            Assert.Empty(pixx.Find<TreeView>("tvFiles").Nodes);
             Assert.Equal("No file opened yet", pixx.Status("spFile"));
             Assert.Equal("0 / 0", pixx.Status("spCounter"));
         }

@@ -31,7 +31,7 @@ namespace Pixx.Tests
 
         public T Find<T>(string name) where T : Control => (T)Controls.Find(name, true)[0];
 
-        public void Click(string name)
+        public new void Click(string name)
         {
             Item(name).PerformClick();
             Application.DoEvents();
