@@ -193,13 +193,17 @@ namespace Pixx.Tests
         public void RefreshReadsTheFolderAgain()
         {
             string[] images = Folder();
-            pixx.Drop(images[0]);
+            pixx.Drop(dir);
+            pixx.Key(Keys.Right);
             Image("d.png", 10, 10, Color.Red);
 
             pixx.Click("tbRefresh");
 
             Assert.Equal(4, pixx.Count);
             Assert.Equal(4, pixx.Find<TreeView>("tvFiles").Nodes[0].Nodes.Count);
+            pixx.Key(Keys.Right);
+            Assert.Equal(images[2], pixx.Status("spFile"));
+            Assert.Equal("3 / 4", pixx.Status("spCounter"));
         }
 
         [Fact]

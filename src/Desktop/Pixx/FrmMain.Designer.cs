@@ -300,7 +300,7 @@ namespace Pixx
             // 
             this.mnuZoomIn.Image = ((System.Drawing.Image)(resources.GetObject("mnuZoomIn.Image")));
             this.mnuZoomIn.Name = "mnuZoomIn";
-            this.mnuZoomIn.ShortcutKeyDisplayString = "Num -";
+            this.mnuZoomIn.ShortcutKeyDisplayString = "Num +";
             this.mnuZoomIn.Size = new System.Drawing.Size(190, 22);
             this.mnuZoomIn.Text = "Zoom In";
             this.mnuZoomIn.Click += new System.EventHandler(this.mnuZoomIn_Click);
@@ -309,7 +309,7 @@ namespace Pixx
             // 
             this.mnuZoomOut.Image = ((System.Drawing.Image)(resources.GetObject("mnuZoomOut.Image")));
             this.mnuZoomOut.Name = "mnuZoomOut";
-            this.mnuZoomOut.ShortcutKeyDisplayString = "Num +";
+            this.mnuZoomOut.ShortcutKeyDisplayString = "Num -";
             this.mnuZoomOut.Size = new System.Drawing.Size(190, 22);
             this.mnuZoomOut.Text = "Zoom out";
             this.mnuZoomOut.Click += new System.EventHandler(this.mnuZoomOut_Click);

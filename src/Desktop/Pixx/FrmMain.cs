@@ -741,7 +741,7 @@ namespace Pixx
             {
                 string extension;
 
-                string fileName = args[1];
+                string fileName = Path.GetFullPath(args[1]);
 
                 if (File.Exists(fileName))
                 {
@@ -1380,7 +1380,7 @@ namespace Pixx
         {
             if (currentImage != null && browseMode == BrowseModes.modeDirectory)
             {
-                BuildPlaylistFromDirectory(imageFileName);
+                BuildPlaylistFromDirectory(playlist[playlistIndex].fileName);
             }
         }
 
