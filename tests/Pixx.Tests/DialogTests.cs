@@ -45,15 +45,16 @@ namespace Pixx.Tests
         }
 
         [Fact]
-        public void OpenWithWithoutAProgramStartsNothingAndKeepsTheFile()
+        public void OpenWithWithoutAProgramOrWithAMissingOneStartsNothingAndKeepsTheFile()
         {
             string image = Image("a.png", 10, 10, Color.Red);
             pixx.Drop(image);
 
-            Answer(Press("btnOK"), f => f.Close(), Press("btnCancel"));
+            Answer(Press("btnOK"), f => f.Close(), Press("btnOK", Type("txtProgram", Path.Combine(dir, "missing"))), f => f.Close(), Press("btnCancel"));
             pixx.Click("btnOpenWith");
 
-            Assert.Equal(new[] { "Open with external editor", "No program chosen", "Open with external editor" }, dialogs);
+            Assert.Equal(new[] { "Open with external editor", "No program chosen", "Open with external editor",
+                "Unable to start the program", "Open with external editor" }, dialogs);
             Assert.Equal(image, pixx.Status("spFile"));
         }
     }

@@ -448,7 +448,7 @@ namespace Pixx
                             }
                         }
                         
-                        ms.Close();
+                        // ms stays open: the image reads from it for as long as it lives
 
                         break;
                 }

@@ -1,4 +1,5 @@
 using System;
+using System.ComponentModel;
 using System.Diagnostics;
 using System.Windows.Forms;
 
@@ -37,7 +38,17 @@ namespace Pixx
                 return;
             }
 
-            Process.Start(txtProgram.Text, "\"" + fileName + "\"");
+            try
+            {
+                Process.Start(txtProgram.Text, "\"" + fileName + "\"");
+            }
+            catch (Win32Exception ex)
+            {
+                MessageBox.Show(this, ex.Message, "Unable to start the program",
+                    MessageBoxButtons.OK, MessageBoxIcon.Error);
+
+                return;
+            }
 
             closeFile = chkCloseFile.Checked;
             DialogResult = DialogResult.OK;
