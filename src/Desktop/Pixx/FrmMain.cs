@@ -264,12 +264,12 @@ namespace Pixx
                 {
                     string entry = e.FileName;
 
-                    string fileName = entry.LastIndexOf("/") > 0 ? entry.Substring(entry.LastIndexOf("/") + 1) : entry;
+                    string fileName = entry.Substring(entry.LastIndexOf(Path.DirectorySeparatorChar) + 1);
 
                     string extension = entry.Substring(entry.LastIndexOf('.') + 1);
                     extension = extension.ToLower();
 
-                    if (fileName.Substring(0, 2).CompareTo("._") != 0)
+                    if (!fileName.StartsWith("._"))
                     {
                         if ((extension == "png") || (extension == "jpg") || (extension == "jpeg") || (extension == "gif"))
                         {
