@@ -200,13 +200,13 @@ namespace Pixx
                 }
             }
 
-            string[] sr = Directory.GetFiles(dirName).OrderBy(f => f).ToArray();
+            string[] files = Directory.GetFiles(dirName).OrderBy(f => f).ToArray();
 
-            if (sr.Length > 0)
+            if (files.Length > 0)
             {
-                for (int i = 0, j = 0; i < sr.Length; i++)
+                for (int i = 0, j = 0; i < files.Length; i++)
                 {
-                    string entry = sr[i];
+                    string entry = files[i];
                     string extension = entry.Substring(entry.LastIndexOf('.') + 1);
                     extension = extension.ToLower();
 
@@ -333,9 +333,9 @@ namespace Pixx
 
         protected TreeNode makeTree(TreeNode parent, string path)
         {
-            int side = path.IndexOf(Path.DirectorySeparatorChar);
-            string item    = (side > 0) ? path.Substring(0, side) : path;
-            string subpath = (side > 0) ? path.Substring(path.IndexOf(Path.DirectorySeparatorChar) + 1) : "";
+            int splitPos = path.IndexOf(Path.DirectorySeparatorChar);
+            string item    = (splitPos > 0) ? path.Substring(0, splitPos) : path;
+            string subpath = (splitPos > 0) ? path.Substring(path.IndexOf(Path.DirectorySeparatorChar) + 1) : "";
 
             if (!parent.Nodes.ContainsKey(item))
             {
@@ -367,9 +367,9 @@ namespace Pixx
 
         protected TreeNode findLeaf(TreeNode parent, string path)
         {
-            int side = path.IndexOf(Path.DirectorySeparatorChar);
-            string item = (side > 0) ? path.Substring(0, side) : path;
-            string subpath = (side > 0) ? path.Substring(path.IndexOf(Path.DirectorySeparatorChar) + 1) : "";
+            int splitPos = path.IndexOf(Path.DirectorySeparatorChar);
+            string item = (splitPos > 0) ? path.Substring(0, splitPos) : path;
+            string subpath = (splitPos > 0) ? path.Substring(path.IndexOf(Path.DirectorySeparatorChar) + 1) : "";
 
             if (parent.Nodes.ContainsKey(item))
             {
