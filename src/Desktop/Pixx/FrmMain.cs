@@ -544,8 +544,8 @@ namespace Pixx
             {
                 if (currentImage.Width > picImage.Width || currentImage.Height > picImage.Height)
                 {
-                    float imgAR = (float)currentImage.Width / (float)currentImage.Height;
-                    float viewAR = (float)picImage.Width / (float)picImage.Height;
+                    float imgAR = (float)currentImage.Width / currentImage.Height;
+                    float viewAR = (float)picImage.Width / picImage.Height;
 
                     if (viewAR > imgAR)
                     {
